@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 
 
 namespace CzasPracyKierowcy
@@ -170,7 +170,7 @@ namespace CzasPracyKierowcy
 
 
             // True selects Unicode output, needed for the Polish characters in the report.
-            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true);
             renderer.Document = nowy;
             renderer.RenderDocument();
             renderer.PdfDocument.Save(this.sciezka);

@@ -1,6 +1,6 @@
 using System;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using System.Drawing;
 using CzasPracyKierowcy.Properties;
 using Microsoft.Win32;
