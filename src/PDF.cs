@@ -319,8 +319,9 @@ namespace CzasPracyKierowcy
             Plan plan = new Plan(DateTime.Parse(godzinaWyjazdu), dzienPoczatkowyToInt());
             do
             {
-                // Minutes left in the current day, counted from the day's start in the plan.
-                int pozostaloDoKoncaDnia = this.doba - (int)plan.zwrocMinutyOdRozpoczeciaDnia();
+                // Minutes left in the current day, counted from the day's start in the plan; a started
+                // minute counts as used, so no activity is chosen for less than a minute that is cut to 0.
+                int pozostaloDoKoncaDnia = this.doba - (int)Math.Ceiling(plan.zwrocMinutyOdRozpoczeciaDnia());
                 // Distance reached after one full continuous stretch, used to see which activities
                 // fall within it.
                 double kmPoPrzejechaniu = plan.zwrocPrzejechaneKm() + maksymalnyCzasWCiagu / 60 * sredniaPredkosc;
@@ -373,7 +374,7 @@ namespace CzasPracyKierowcy
             Plan plan = new Plan(DateTime.Parse(godzinaWyjazdu), dzienPoczatkowyToInt());
             do
             {
-                int pozostaloDoKoncaDnia = this.doba - (int)plan.zwrocMinutyOdRozpoczeciaDnia();
+                int pozostaloDoKoncaDnia = this.doba - (int)Math.Ceiling(plan.zwrocMinutyOdRozpoczeciaDnia());
                 double kmPoPrzejechaniu = plan.zwrocPrzejechaneKm() + maksymalnyCzasWCiagu / 60 * sredniaPredkosc;
                 //PODJĘCIE DECYZJI: CO NAJPIERW
                 podejmijDecyzjeCoZrobic(kierowca, pozostaloDoKoncaDnia, kmPoPrzejechaniu, plan.zwrocMinutyOdRozpoczeciaTygodnia(), false);
@@ -917,9 +918,8 @@ namespace CzasPracyKierowcy
             tabela.wypiszWiersz(dni, plan.zwrocDzien(), "Odpoczynek po " + this.przerwaPracowniczaPo + " min pracy", ""+this.dlugoscPrzerwyPracowniczej+" min", "", 4, plan.zwrocAktualnaGodzine(), this.dlugoscPrzerwyPracowniczej, jedenKierowca, nrKierowcy);
             kierowcy[0].przerwa();
             kierowcy[1].przerwa();
-            // The plan advances by czasPrzerw, already reduced by 15, while the row shows
-            // dlugoscPrzerwyPracowniczej.
-            plan.innaCzynnosc(czasPrzerw);
+            // The plan advances by the break the row shows.
+            plan.innaCzynnosc(this.dlugoscPrzerwyPracowniczej);
         }
 
         /// <summary>
