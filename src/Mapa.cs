@@ -604,6 +604,7 @@ namespace CzasPracyKierowcy
                 string filename = System.IO.Path.Combine(path, "mapa.png");
             try
             {
+                Directory.CreateDirectory(path);
                 this.gMapControl1.ToImage().Save(filename);
             }
             catch (Exception)
