@@ -7,14 +7,20 @@ namespace CzasPracyKierowcy.Tests
 {
     public class MapaTests
     {
+        private static Mapa otwartaMapa(TextBox odleglosc, string poczatek, string koniec)
+        {
+            Mapa mapa = new Mapa(odleglosc, 0, new Baza());
+            mapa.Show();
+            Pomocnik.pole<TextBox>(mapa, "textBox1").Text = poczatek;
+            Pomocnik.pole<TextBox>(mapa, "textBox2").Text = koniec;
+            return mapa;
+        }
+
         [Fact]
         public void trasaPoWspolrzednychWpisujeOdlegloscIZapisujeMape()
         {
             TextBox odleglosc = new TextBox();
-            Mapa mapa = new Mapa(odleglosc, 0, new Baza());
-            mapa.Show();
-            Pomocnik.pole<TextBox>(mapa, "textBox1").Text = "52.23;21.01";
-            Pomocnik.pole<TextBox>(mapa, "textBox2").Text = "50.06;19.94";
+            Mapa mapa = otwartaMapa(odleglosc, "52.23;21.01", "50.06;19.94");
 
             Pomocnik.pole<Button>(mapa, "buttonWyznacz").PerformClick();
 
@@ -30,10 +36,7 @@ namespace CzasPracyKierowcy.Tests
         public void nieznanaNazwaDajeKomunikatBledu()
         {
             TextBox odleglosc = new TextBox();
-            Mapa mapa = new Mapa(odleglosc, 0, new Baza());
-            mapa.Show();
-            Pomocnik.pole<TextBox>(mapa, "textBox1").Text = "Atlantyda";
-            Pomocnik.pole<TextBox>(mapa, "textBox2").Text = "Warszawa";
+            Mapa mapa = otwartaMapa(odleglosc, "Atlantyda", "Warszawa");
 
             Assert.Equal(1, Pomocnik.zamknijOkna(Pomocnik.pole<Button>(mapa, "buttonWyznacz").PerformClick));
 
