@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 
 namespace CzasPracyKierowcy
 {
@@ -39,20 +40,21 @@ namespace CzasPracyKierowcy
         }
 
         /// <summary>
+        /// Zwraca wiersze dodatkowych czynności w kolejności ich wpisania, bez usuniętych.
+        /// </summary>
+        /// <returns>Wiersze dodatkowych czynności</returns>
+        public List<DataRow> zwrocWierszeOkresow()
+        {
+            return okresy.Rows.Cast<DataRow>().Where(w => w.RowState != DataRowState.Deleted).ToList();
+        }
+
+        /// <summary>
         /// Zwraca nazwy dodatkowych czynności w kolejności ich wpisania.
         /// </summary>
         /// <returns>Nazwy dodatkowych czynności</returns>
         public List<string> zwrocNazwyDodatkowychOkresow()
         {
-            List<string> nazwy = new List<string>();
-            foreach (DataRow wiersz in okresy.Rows)
-            {
-                if (wiersz.RowState != DataRowState.Deleted)
-                {
-                    nazwy.Add(wiersz["Nazwa"].ToString());
-                }
-            }
-            return nazwy;
+            return zwrocWierszeOkresow().Select(w => w["Nazwa"].ToString()).ToList();
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace CzasPracyKierowcy
                     return;
                 }
                 // Fresh lists for each report: PDF appends the cyclic copies to them.
-                List<DataRow> okresy = baza.zwrocOkresy().Rows.Cast<DataRow>().Where(w => w.RowState != DataRowState.Deleted).ToList();
+                List<DataRow> okresy = baza.zwrocWierszeOkresow();
                 if (okresy.Any(w => (bool)w["Cykliczna"] && (double)w["Km"] <= 0))
                 {
                     msg.error("Czynność cykliczna musi występować co więcej niż 0 km.");
