@@ -66,6 +66,11 @@ namespace CzasPracyKierowcy
             this.chkWliczac = new System.Windows.Forms.CheckBox();
             this.label20 = new System.Windows.Forms.Label();
             this.dgvOkresy = new System.Windows.Forms.DataGridView();
+            this.colNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colMinuty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colKm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCykliczna = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.colWliczana = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.label21 = new System.Windows.Forms.Label();
             this.tbLogo = new System.Windows.Forms.TextBox();
             this.btnLogo = new System.Windows.Forms.Button();
@@ -484,10 +489,41 @@ namespace CzasPracyKierowcy
             // dgvOkresy
             // 
             this.dgvOkresy.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvOkresy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colNazwa,
+            this.colMinuty,
+            this.colKm,
+            this.colCykliczna,
+            this.colWliczana});
             this.dgvOkresy.Location = new System.Drawing.Point(470, 38);
             this.dgvOkresy.Name = "dgvOkresy";
             this.dgvOkresy.Size = new System.Drawing.Size(500, 320);
             this.dgvOkresy.TabIndex = 19;
+            // 
+            // colNazwa
+            // 
+            this.colNazwa.HeaderText = "Nazwa";
+            this.colNazwa.Name = "colNazwa";
+            // 
+            // colMinuty
+            // 
+            this.colMinuty.HeaderText = "Minuty";
+            this.colMinuty.Name = "colMinuty";
+            // 
+            // colKm
+            // 
+            this.colKm.HeaderText = "Km";
+            this.colKm.Name = "colKm";
+            // 
+            // colCykliczna
+            // 
+            this.colCykliczna.HeaderText = "Cykliczna";
+            this.colCykliczna.Name = "colCykliczna";
+            // 
+            // colWliczana
+            // 
+            this.colWliczana.HeaderText = "Wliczana";
+            this.colWliczana.Name = "colWliczana";
             // 
             // label21
             // 
@@ -599,7 +635,7 @@ namespace CzasPracyKierowcy
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Kalkulacja czasu pracy kierowców";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dgvOkresy)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -657,6 +693,11 @@ namespace CzasPracyKierowcy
         private System.Windows.Forms.CheckBox chkWliczac;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.DataGridView dgvOkresy;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNazwa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colMinuty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colKm;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn colCykliczna;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn colWliczana;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.TextBox tbLogo;
         private System.Windows.Forms.Button btnLogo;

@@ -26,7 +26,10 @@ namespace CzasPracyKierowcy
             this.cbDzien.SelectedIndex = 0;
             this.cbOdbiorcaOd.SelectedIndex = 8;
             this.cbOdbiorcaDo.SelectedIndex = 16;
-            this.dgvOkresy.DataSource = baza.zwrocOkresy();
+            foreach (DataRow wiersz in baza.zwrocWierszeOkresow())
+            {
+                this.dgvOkresy.Rows.Add(wiersz.ItemArray);
+            }
             // Each minute box keeps its label in the form "min  (x godz y min)".
             etykiety = new Dictionary<TextBox, Label> {
                 { tbMaksymalnyCzasWCiagu, lblMaksymalnyCzasWCiagu }, { tbCzasPrzerw, lblCzasPrzerw },
@@ -70,7 +73,10 @@ namespace CzasPracyKierowcy
         private void btnMapa_Click(object sender, EventArgs e)
         {
             // One map window is kept for the whole run; its closing only hides it.
-            zatwierdzOkresy();
+            if (!zatwierdzOkresy())
+            {
+                return;
+            }
             if (this.mapa == null)
             {
                 this.mapa = new Mapa(this.tbOdleglosc, 0, baza);
@@ -99,7 +105,10 @@ namespace CzasPracyKierowcy
         {
             try
             {
-                zatwierdzOkresy();
+                if (!zatwierdzOkresy())
+                {
+                    return;
+                }
                 double odleglosc, predkosc;
                 TextBox[] limity = { tbMaksymalnyCzasWCiagu, tbCzasPrzerw, tbDziennyOdpoczynek, tbOdpoczynekDziennyDlaDwoch,
                                      tbMaksymalnyDziennyCzasJazdy, tbDoba, tbDoba2, tbMaksTydzien, tbOdpoczynekTydzien,
@@ -144,18 +153,43 @@ namespace CzasPracyKierowcy
         }
 
         /// <summary>
-        /// Kończy edycję tabeli dodatkowych czynności, aby wpisany wiersz trafił do bazy.
+        /// Kończy edycję tabeli dodatkowych czynności i przepisuje jej wiersze do bazy.
         /// </summary>
-        private void zatwierdzOkresy()
+        /// <returns>Fałsz, gdy czas lub kilometr którejś czynności nie jest liczbą</returns>
+        private bool zatwierdzOkresy()
         {
             this.dgvOkresy.EndEdit();
-            this.BindingContext[this.dgvOkresy.DataSource].EndCurrentEdit();
+            List<object[]> wiersze = new List<object[]>();
+            int minuty;
+            double km;
+            foreach (DataGridViewRow wiersz in this.dgvOkresy.Rows)
+            {
+                if (wiersz.IsNewRow)
+                {
+                    continue;
+                }
+                if (!int.TryParse(Convert.ToString(wiersz.Cells[1].Value), out minuty) || !double.TryParse(Convert.ToString(wiersz.Cells[2].Value), out km))
+                {
+                    msg.error("Czas i kilometr każdej dodatkowej czynności muszą być liczbami.");
+                    return false;
+                }
+                // An untouched check box holds null.
+                wiersze.Add(new object[] { Convert.ToString(wiersz.Cells[0].Value), minuty, km, Equals(wiersz.Cells[3].Value, true), Equals(wiersz.Cells[4].Value, true) });
+            }
+            DataTable okresy = baza.zwrocOkresy();
+            okresy.Clear();
+            wiersze.ForEach(w => okresy.Rows.Add(w));
+            return true;
         }
 
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            zatwierdzOkresy();
-            baza.zapisz();
+            // A value that is not a number keeps the window open until it is corrected.
+            e.Cancel = !zatwierdzOkresy();
+            if (!e.Cancel)
+            {
+                baza.zapisz();
+            }
         }
     }
 }

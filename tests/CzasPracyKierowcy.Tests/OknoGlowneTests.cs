@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,22 +22,23 @@ namespace CzasPracyKierowcy.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
         }
 
-        private Form1 oknoZCzynnosciami(double kmTankowania)
+        private Form1 oknoZCzynnosciami(string minutyTankowania, string kmTankowania)
         {
             Form1 okno = new Form1();
             okno.Show();
             Pomocnik.pole<TextBox>(okno, "tbOdleglosc").Text = "500";
             Pomocnik.pole<TextBox>(okno, "tbLogo").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logo.png");
-            DataTable okresy = (DataTable)Pomocnik.pole<DataGridView>(okno, "dgvOkresy").DataSource;
-            okresy.Rows.Add("Załadunek", 60, 0.0, false, true);
-            okresy.Rows.Add("Tankowanie", 30, kmTankowania, true, false);
+            // Typed cells hold strings and an untouched check box null, as under Mono.
+            DataGridView tabela = Pomocnik.pole<DataGridView>(okno, "dgvOkresy");
+            tabela.Rows.Add("Załadunek", "60", "0", null, true);
+            tabela.Rows.Add("Tankowanie", minutyTankowania, kmTankowania, true, null);
             return okno;
         }
 
         [Fact]
         public void oknoGlowneGenerujeRaportZMapa()
         {
-            Form1 okno = oknoZCzynnosciami(200);
+            Form1 okno = oknoZCzynnosciami("30", "200");
             Pomocnik.pole<Button>(okno, "btnMapa").PerformClick();
             string sciezka = Path.Combine(katalog, "raport.pdf");
 
@@ -46,19 +48,27 @@ namespace CzasPracyKierowcy.Tests
             Assert.Contains("1. Załadunek - czas trwania: 60 min", tekst);
             Assert.Contains("2. Tankowanie - czas trwania: 30 min, występuje co 200 km.", tekst);
             Assert.Contains("Mapa wykorzystana podczas planowania", tekst);
+
+            // A row deleted in the grid is gone at the next start.
+            Pomocnik.pole<DataGridView>(okno, "dgvOkresy").Rows.RemoveAt(0);
             okno.Close();
+            DataGridView nastepna = Pomocnik.pole<DataGridView>(new Form1(), "dgvOkresy");
+            Assert.Equal(new object[] { "Tankowanie", 30, 200.0, true, false }, nastepna.Rows.Cast<DataGridViewRow>().Where(w => !w.IsNewRow)
+                         .SelectMany(w => w.Cells.Cast<DataGridViewCell>().Select(k => k.Value)));
         }
 
-        [Fact]
-        public void czynnoscCyklicznaNaZeroKmNieDajeRaportu()
+        [Theory]
+        [InlineData("30", "0")]
+        [InlineData("pół godziny", "200")]
+        public void bledneCzynnosciNieDajaRaportu(string minutyTankowania, string kmTankowania)
         {
-            Form1 okno = oknoZCzynnosciami(0);
+            Form1 okno = oknoZCzynnosciami(minutyTankowania, kmTankowania);
             string sciezka = Path.Combine(katalog, "raport.pdf");
 
             Assert.Equal(1, Pomocnik.zamknijOkna(() => okno.generuj(sciezka)));
 
             Assert.False(File.Exists(sciezka));
-            okno.Close();
+            okno.Dispose();
         }
 
         [Fact]
