@@ -40,12 +40,12 @@ namespace CzasPracyKierowcy
         }
 
         /// <summary>
-        /// Zwraca wiersze dodatkowych czynności w kolejności ich wpisania, bez usuniętych.
+        /// Zwraca wiersze dodatkowych czynności w kolejności ich wpisania.
         /// </summary>
         /// <returns>Wiersze dodatkowych czynności</returns>
         public List<DataRow> zwrocWierszeOkresow()
         {
-            return okresy.Rows.Cast<DataRow>().Where(w => w.RowState != DataRowState.Deleted).ToList();
+            return okresy.Rows.Cast<DataRow>().ToList();
         }
 
         /// <summary>
