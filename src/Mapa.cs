@@ -154,14 +154,14 @@ namespace CzasPracyKierowcy
                 {
                     GMapProviders.GoogleMap.GetDirections(out directions, start, end, false, false, false, false, false);
                     // The Google directions are wrapped in a GMapRoute so every branch returns a
-                    // MapRoute with Points, From, To and Distance.
-                    tmp = new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
+                    // MapRoute with Points, From, To and Distance, or null when no directions came back.
+                    tmp = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
                    
                 }
                 else
                 {
                     GMapProviders.GoogleMap.GetDirections(out directions, poczatkowa, koncowa, false, false, false, false, false);
-                    tmp = new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
+                    tmp = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
                 }
                 route = tmp;
 
@@ -536,7 +536,7 @@ namespace CzasPracyKierowcy
                     if ((this.gMapControl1.Overlays[i].Markers[l].Position.Lat <= (kursor.Lat + 0.3)) && (this.gMapControl1.Overlays[i].Markers[l].Position.Lat >= (kursor.Lat - 0.3)) && (this.gMapControl1.Overlays[i].Markers[l].Position.Lng <= (kursor.Lng + 0.3)) && (this.gMapControl1.Overlays[i].Markers[l].Position.Lng >= (kursor.Lng - 0.3)))
                     {
                         //znaczniki punktu początkowego i docelowego nie są usuwane, usunąć można jedynie znacznik dodatkowy
-                        if((this.gMapControl1.Overlays[i].Id != "poczatek") && (this.gMapControl1.Overlays[i].Id != "koniec"))
+                        if((this.gMapControl1.Overlays[i].Id != "poczatek") && (this.gMapControl1.Overlays[i].Id != "koniec") && (this.gMapControl1.Overlays[i].Id != "droga"))
                         {
                             // The marker is hidden and moved to the empty point rather than
                             // removed from the collection. This way it no longer matches a later
@@ -605,7 +605,10 @@ namespace CzasPracyKierowcy
             try
             {
                 Directory.CreateDirectory(path);
-                this.gMapControl1.ToImage().Save(filename);
+                using (Image obraz = this.gMapControl1.ToImage())
+                {
+                    obraz.Save(filename);
+                }
             }
             catch (Exception)
             {

@@ -474,7 +474,7 @@ namespace CzasPracyKierowcy
                 }
             }
             else if(kierowca.zwrocPrzejechaneMinutyWDniu() > 0 
-                && kierowca.zwrocPrzejechaneMinutyWDniu() % this.maksymalnyCzasWCiagu == 0 
+                && Math.Round(kierowca.zwrocPrzejechaneMinutyWDniu() % this.maksymalnyCzasWCiagu, 2) == 0 
                 && kierowca.zwrocCzasPracyOdOstatniejPrzerwy() != 0)
             {
                 if (minutyOdRozpoczeciaTygodnia + odpoczynekTydzien + czasPrzerw >= 7 * 24 * 60)
@@ -912,9 +912,12 @@ namespace CzasPracyKierowcy
         private void odpoczynekPoPracy(Plan plan, Tabela tabela, Kierowca[] kierowcy, string[] dni, int dzien, bool jedenKierowca, int nrKierowcy)
         {
             // After a break under the working-time act the next driving break is 15 minutes
-            // shorter; krotkiOdpoczynek, zakonczTydzien and idzSpac restore it.
-            skrocCzasPrzerwy = true;
-            czasPrzerw -= 15;
+            // shorter, once until krotkiOdpoczynek, zakonczTydzien or idzSpac restore it.
+            if (!skrocCzasPrzerwy)
+            {
+                skrocCzasPrzerwy = true;
+                czasPrzerw -= 15;
+            }
             tabela.wypiszWiersz(dni, plan.zwrocDzien(), "Odpoczynek po " + this.przerwaPracowniczaPo + " min pracy", ""+this.dlugoscPrzerwyPracowniczej+" min", "", 4, plan.zwrocAktualnaGodzine(), this.dlugoscPrzerwyPracowniczej, jedenKierowca, nrKierowcy);
             kierowcy[0].przerwa();
             kierowcy[1].przerwa();

@@ -152,8 +152,8 @@ namespace CzasPracyKierowcy
         {
             Row row = tabela.AddRow();
 
-            // Every data row is also marked as a heading row, just like the header row.
-            row.HeadingFormat = true;
+            // A data row is not a heading row, so only the header row repeats on every page.
+            row.HeadingFormat = false;
             row.Format.Alignment = ParagraphAlignment.Center;
             row.VerticalAlignment = VerticalAlignment.Center;                        
             

@@ -30,13 +30,14 @@ namespace GMap.NET.MapProviders
             direction.Route.AddRange(GetRoute(start, end, avoidHighways, walkingMode, 0).Points);
         }
 
-        /// <summary>Directions without points when either name is not in the gazetteer.</summary>
+        /// <summary>No directions (null) when either name is not in the gazetteer.</summary>
         public void GetDirections(out GDirections direction, string start, string end, bool avoidHighways, bool avoidTolls, bool walkingMode, bool sensor, bool metric)
         {
-            direction = new GDirections();
+            direction = null;
             MapRoute route = GetRoute(start, end, avoidHighways, walkingMode, 0);
             if (route != null)
             {
+                direction = new GDirections();
                 direction.Route.AddRange(route.Points);
             }
         }

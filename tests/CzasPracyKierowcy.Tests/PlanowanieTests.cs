@@ -22,6 +22,8 @@ namespace CzasPracyKierowcy.Tests
             Assert.Contains("Dwóch kierowców", tekst);
             Assert.Equal(2, tekst.Split(new[] { "Dojazd na" }, StringSplitOptions.None).Length - 1);
             Assert.True(tekst.IndexOf("Rozładunek", tekst.IndexOf("Dwóch kierowców")) > 0);
+            // The header row repeats on each page of both tables.
+            Assert.Equal(4, tekst.Split(new[] { "Czynność" }, StringSplitOptions.None).Length - 1);
         }
 
         [Fact]
@@ -78,6 +80,11 @@ namespace CzasPracyKierowcy.Tests
             Assert.StartsWith("Pon. | 14:20-", wiersze[3]);
             // The next break after continuous driving is 15 minutes shorter.
             Assert.Contains(wiersze, w => w.Contains("| Odpoczynek po jeździe | 30 min |"));
+
+            // Two work breaks before a driving break shorten it once, and the daily rest restores it.
+            var dwiePrzerwy = Pomocnik.planJednegoKierowcy(Pomocnik.nowyPdf(3333, dlugoscPrzerwyPracowniczej: 15, zaladunek: 720));
+            Assert.Equal(2, dwiePrzerwy.Count(w => w.Contains("| Odpoczynek po 360 min pracy | 15 min |")));
+            Assert.Contains(dwiePrzerwy, w => w.Contains("| Odpoczynek po jeździe | 45 min |"));
 
             var bezUstawy = Pomocnik.planJednegoKierowcy(Pomocnik.nowyPdf(500, ustawa: false, dlugoscPrzerwyPracowniczej: 20, zaladunek: 120));
             Assert.DoesNotContain(bezUstawy, w => w.Contains("Odpoczynek po 360 min pracy"));
