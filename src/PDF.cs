@@ -209,7 +209,7 @@ namespace CzasPracyKierowcy
             stopka.Format.Alignment = ParagraphAlignment.Center;
 
 
-            Paragraph paragraph1 = section.AddParagraph();
+            section.AddParagraph();
             Paragraph paragraph = section.AddParagraph();
             paragraph.Format.Alignment = ParagraphAlignment.Center;
             paragraph.AddFormattedText("\n\n\n\n\n\n\n\n\n");
@@ -293,8 +293,7 @@ namespace CzasPracyKierowcy
         private byte[] pobierzObrazekZZasobow(Bitmap obrazek)
         {
             ImageConverter converter = new ImageConverter();
-            byte[] pliki = (byte[])converter.ConvertTo(obrazek, typeof(byte[]));
-            return pliki;
+            return (byte[])converter.ConvertTo(obrazek, typeof(byte[]));
         }
 
         private void dodajWynikJednegoKierowcy(Document nowy)
@@ -307,8 +306,6 @@ namespace CzasPracyKierowcy
             opis.AddFormattedText("Jeden kierowca\n\n");
             Tabela tabela = new Tabela(section.AddTable());
             tabela.wypiszNaglowkiJednegoKierowcy();
-            int dzienint = dzienPoczatkowyToInt();
-            double wystepowanieWynosic = wystepowanieOkresow.IndexOf(0);
 
             Kierowca kierowca = new Kierowca();
             Kierowca drugi = new Kierowca();
@@ -366,7 +363,6 @@ namespace CzasPracyKierowcy
             opis.AddFormattedText("Dwóch kierowców\n\n");
             Tabela tabela = new Tabela(section.AddTable());
             tabela.wypiszNaglowkiDwochKierowcow();
-            double wystepowanieWynosic = wystepowanieOkresow.IndexOf(0);
 
             Kierowca kierowca = new Kierowca();
             Kierowca drugi = new Kierowca();
