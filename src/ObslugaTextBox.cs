@@ -21,7 +21,7 @@ namespace CzasPracyKierowcy
             if (!(e.KeyChar >= '0' && e.KeyChar <= '9'))         //Jeśli wprowadzana wartość to nie liczba...
             {
                 // Backspace must pass through, otherwise the user could not delete digits.
-                if ((int)e.KeyChar != '\b')                         //... i nie jest użyty backspace
+                if (e.KeyChar != '\b')                         //... i nie jest użyty backspace
                 {
                     e.Handled = true;           //... nie wyświetlaj znaku;
                 }
@@ -40,7 +40,7 @@ namespace CzasPracyKierowcy
             {
                 // Both comma and period are let through, and nothing limits how many, so text like
                 // "1,2.3" can still be typed.
-                if ((int)e.KeyChar != '\b' && (int)e.KeyChar != ',' && (int)e.KeyChar != '.')    //... i nie jest użyty backspace i końcówka przecinka lub kropki
+                if (e.KeyChar != '\b' && e.KeyChar != ',' && e.KeyChar != '.')    //... i nie jest użyty backspace i końcówka przecinka lub kropki
                 {
                     e.Handled = true;           //... nie wyświetlaj znaku;
                 }
