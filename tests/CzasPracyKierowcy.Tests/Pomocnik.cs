@@ -13,7 +13,7 @@ using Xunit;
 
 namespace CzasPracyKierowcy.Tests
 {
-    /// <summary>Input of the example trip and the means to read a plan back.</summary>
+    /// <summary>Input of an example trip and the means to read a plan back.</summary>
     static class Pomocnik
     {
         public static PDF nowyPdf(double odleglosc, string sciezka = "", string logo = "", bool ustawa = true, string odbiorcaOd = "8:00",
