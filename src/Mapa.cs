@@ -71,11 +71,11 @@ namespace CzasPracyKierowcy
 
             CMS = new ContextMenuStrip();
             ToolStripMenuItem itemPoczatek = new ToolStripMenuItem("Ustaw jako punkt początkowy");
-            itemPoczatek.ShortcutKeys = (Keys)(Keys.P | Keys.Control);
+            itemPoczatek.ShortcutKeys = Keys.P | Keys.Control;
             itemPoczatek.Click += ustawPoczatkowe;
 
             ToolStripMenuItem itemKoniec = new ToolStripMenuItem("Ustaw jako punkt docelowy");
-            itemKoniec.ShortcutKeys = (Keys)(Keys.K | Keys.Control);
+            itemKoniec.ShortcutKeys = Keys.K | Keys.Control;
             itemKoniec.Click += ustawKoncowe;
 
             ToolStripMenuItem itemDodatkowy = new ToolStripMenuItem("Ustaw jako punkt dodatkowy");
@@ -87,28 +87,28 @@ namespace CzasPracyKierowcy
                 // mouse only.
                 if (i < 10)
                 {
-                    itemTmp.ShortcutKeys = (Keys)(Keys.Control| klawisze[i]);
+                    itemTmp.ShortcutKeys = Keys.Control | klawisze[i];
                 }
                 itemTmp.Click += ustawDodatkowy;
                 itemDodatkowy.DropDownItems.Add(itemTmp);
             }
             ToolStripMenuItem itemDrugiDodatkowy = new ToolStripMenuItem("Inny");
-            itemDrugiDodatkowy.ShortcutKeys = (Keys)(Keys.I | Keys.Control);
+            itemDrugiDodatkowy.ShortcutKeys = Keys.I | Keys.Control;
             itemDrugiDodatkowy.Click += ustawDodatkowy;
             itemDodatkowy.DropDownItems.Add(itemDrugiDodatkowy);
             
             ToolStripMenuItem itemWyczysc = new ToolStripMenuItem("Wyczyść mapę");
-            itemWyczysc.ShortcutKeys = (Keys)(Keys.W | Keys.Control);
+            itemWyczysc.ShortcutKeys = Keys.W | Keys.Control;
             itemWyczysc.Click += wyczyscMape;
 
             ToolStripMenuItem itemUsun = new ToolStripMenuItem("Usuń znacznik");
             itemUsun.Name = "Usuń znacznik";
-            itemUsun.ShortcutKeys = (Keys)(Keys.U | Keys.Control);
+            itemUsun.ShortcutKeys = Keys.U | Keys.Control;
             itemUsun.Click += usunZnacznik;
 
             CMS.Items.AddRange(new ToolStripItem[] { itemPoczatek, itemKoniec, itemDodatkowy, itemUsun, itemWyczysc});
 
-            this.gMapControl1.ContextMenuStrip = this.gMapControl1.ContextMenuStrip = CMS;
+            this.gMapControl1.ContextMenuStrip = CMS;
             this.gMapControl1.ContextMenuStrip.MouseEnter+= dostepDoOpcjiUsun;
             this.gMapControl1.ShowCenter = false;
 
@@ -148,22 +148,20 @@ namespace CzasPracyKierowcy
             }
             else if (this.cbDostawcaMap.SelectedIndex == 1)
             {
-                GMapRoute tmp;
                 GMap.NET.GDirections directions;
                 if (poczatkowa.IsEmpty && koncowa.IsEmpty)
                 {
                     GMapProviders.GoogleMap.GetDirections(out directions, start, end, false, false, false, false, false);
                     // The Google directions are wrapped in a GMapRoute so every branch returns a
                     // MapRoute with Points, From, To and Distance, or null when no directions came back.
-                    tmp = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
+                    route = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
                    
                 }
                 else
                 {
                     GMapProviders.GoogleMap.GetDirections(out directions, poczatkowa, koncowa, false, false, false, false, false);
-                    tmp = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
+                    route = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
                 }
-                route = tmp;
 
             }
             else
@@ -245,7 +243,7 @@ namespace CzasPracyKierowcy
                     // becomes 7 on the slider.
                     this.trackBar1.Value = (int)this.gMapControl1.Zoom;
 
-                    this.toolStripStatusLabel1.Text = "Wyznaczona odległość: " + Math.Round(double.Parse(r.Distance.ToString()), 2) + " km";
+                    this.toolStripStatusLabel1.Text = "Wyznaczona odległość: " + Math.Round(r.Distance, 2) + " km";
                     // tb is the main window's distance box; when it is null nothing is passed
                     // back. An existing value is overwritten only after the user confirms.
                     if (this.tb != null)
