@@ -92,10 +92,10 @@ namespace CzasPracyKierowcy
                 itemTmp.Click += ustawDodatkowy;
                 itemDodatkowy.DropDownItems.Add(itemTmp);
             }
-            ToolStripMenuItem itemDrugiDodatkowy = new ToolStripMenuItem("Inny");
-            itemDrugiDodatkowy.ShortcutKeys = Keys.I | Keys.Control;
-            itemDrugiDodatkowy.Click += ustawDodatkowy;
-            itemDodatkowy.DropDownItems.Add(itemDrugiDodatkowy);
+            ToolStripMenuItem itemInny = new ToolStripMenuItem("Inny");
+            itemInny.ShortcutKeys = Keys.I | Keys.Control;
+            itemInny.Click += ustawDodatkowy;
+            itemDodatkowy.DropDownItems.Add(itemInny);
             
             ToolStripMenuItem itemWyczysc = new ToolStripMenuItem("Wyczyść mapę");
             itemWyczysc.ShortcutKeys = Keys.W | Keys.Control;
@@ -211,16 +211,16 @@ namespace CzasPracyKierowcy
                     //usuanie ewetualnych kursorów z poprzednich robót
                     usunZnaczniki("koniec");
                     usunZnaczniki("poczatek");
-                    int tmpo = wyszukajNumerUzytejTrasy();
+                    int numerTrasy = wyszukajNumerUzytejTrasy();
                     GMapOverlay overlay;
-                    if (tmpo == -1)
+                    if (numerTrasy == -1)
                     {
                          overlay= new GMapOverlay("droga");
                         this.gMapControl1.Overlays.Add(overlay);
                     }
                     else
                     {
-                         overlay = this.gMapControl1.Overlays[tmpo];
+                         overlay = this.gMapControl1.Overlays[numerTrasy];
                     }
 
                     overlay.Routes.Add(r);
@@ -281,9 +281,8 @@ namespace CzasPracyKierowcy
 
         private void gMapControl1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // 20 is MaxZoom; the slider is incremented first and the map takes its value, so the
-            // two stay equal.
-            if (trackBar1.Value < 20)
+            // The slider is incremented first and the map takes its value, so the two stay equal.
+            if (trackBar1.Value < trackBar1.Maximum)
             {
                 trackBar1.Value++;
                 this.gMapControl1.Zoom = trackBar1.Value;
@@ -371,7 +370,7 @@ namespace CzasPracyKierowcy
         private void wypelnijOdleglosciWPunktachDodatkowych(PointLatLng poczatek)
         {
                 GMap.NET.MapRoute route = null;
-                String[] spe = { " (" };
+                String[] separator = { " (" };
                 for (int i = 0; i < this.gMapControl1.Overlays.Count; i++)
                 {
                     for (int l = 0; l < this.gMapControl1.Overlays[i].Markers.Count; l++)
@@ -391,7 +390,7 @@ namespace CzasPracyKierowcy
                                 // stacking it. For example, "Przerwa (12.5 km od lokalizacji
                                 // początkowej)" becomes "Przerwa (" plus the new value. An empty
                                 // tooltip splits into no parts and only gets the suffix.
-                                String[] tmp = this.gMapControl1.Overlays[i].Markers[l].ToolTipText.Split(spe, StringSplitOptions.RemoveEmptyEntries);
+                                String[] tmp = this.gMapControl1.Overlays[i].Markers[l].ToolTipText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                                 
 
                                 if (tmp.Length == 0)
@@ -420,17 +419,17 @@ namespace CzasPracyKierowcy
             // marker.
             if(((ToolStripMenuItem)sender).Text != "Ustaw jako punkt dodatkowy")
             {
-                    String poczatkowa = this.toolStripStatusLabel4.Text.Replace("Współrzędne kursora: ", "");
+                    String punktDodatkowy = this.toolStripStatusLabel4.Text.Replace("Współrzędne kursora: ", "");
                    
-                    String pierwotnaStrona = this.toolStripStatusLabel2.Text.Replace("Współrzędne punktu początkowego: ", "");
+                    String punktPoczatkowy = this.toolStripStatusLabel2.Text.Replace("Współrzędne punktu początkowego: ", "");
                     
                     GMap.NET.MapRoute route = null;
                     // "0;0" is the label's designer text and means no start point has been set
                     // yet. In that case the stop is placed without a distance.
-                    if (pierwotnaStrona != "0;0")
+                    if (punktPoczatkowy != "0;0")
                     {
                         
-                        route = wyznaczTrase(stringToPointLatLng(pierwotnaStrona), stringToPointLatLng(poczatkowa), "", "");
+                        route = wyznaczTrase(stringToPointLatLng(punktPoczatkowy), stringToPointLatLng(punktDodatkowy), "", "");
                     }
                 // Each extra stop gets its own overlay with a numeric id from surogat. This keeps
                 // ids unique and apart from "poczatek", "koniec" and "droga", which the hit tests
@@ -439,7 +438,7 @@ namespace CzasPracyKierowcy
                 this.surogat++;
                 this.gMapControl1.Overlays.Add(overlay);
 
-                    overlay.Markers.Add(new GMarkerGoogle(stringToPointLatLng(poczatkowa), GMarkerGoogleType.blue));
+                    overlay.Markers.Add(new GMarkerGoogle(stringToPointLatLng(punktDodatkowy), GMarkerGoogleType.blue));
                     overlay.Markers[overlay.Markers.Count - 1].ToolTipText = ((ToolStripMenuItem)sender).Text;
                     if(route != null)
                     {
