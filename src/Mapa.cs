@@ -152,16 +152,15 @@ namespace CzasPracyKierowcy
                 if (poczatkowa.IsEmpty && koncowa.IsEmpty)
                 {
                     GMapProviders.GoogleMap.GetDirections(out directions, start, end, false, false, false, false, false);
-                    // The Google directions are wrapped in a GMapRoute so every branch returns a
-                    // MapRoute with Points, From, To and Distance, or null when no directions came back.
-                    route = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
                    
                 }
                 else
                 {
                     GMapProviders.GoogleMap.GetDirections(out directions, poczatkowa, koncowa, false, false, false, false, false);
-                    route = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
                 }
+                // The Google directions are wrapped in a GMapRoute so every branch returns a
+                // MapRoute with Points, From, To and Distance, or null when no directions came back.
+                route = directions == null ? null : new GMap.NET.WindowsForms.GMapRoute(directions.Route, "Trasa");
 
             }
             else
